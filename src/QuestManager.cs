@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class QuestManager : MonoBehaviour
+{
+    public GameObject[] players;
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Tutorials : MonoBehaviour
+{
+    public int progress;
+
+    void tutorialOk()
+    {
+        progress++;
+    }
+}
