@@ -1,5 +1,4 @@
-// Plays Unity's part: builds the scene, starts the script and feeds it joystick events from standard input.
-using System;
+// Plays Unity's part.
 using UnityEngine;
 
 public static class Program
@@ -21,9 +20,9 @@ public static class Program
     {
         JoystickEvent joystick = Scene();
         Animator animator = joystick.GetComponent<Animator>();
-        Tutorials tutorials = UnityEngine.Object.FindObjectOfType(typeof(Tutorials)) as Tutorials;
+        Tutorials tutorials = Object.FindObjectOfType(typeof(Tutorials)) as Tutorials;
         string line;
-        while ((line = Console.ReadLine()) != null)
+        while ((line = System.Console.ReadLine()) != null)
         {
             string[] words = line.Split(' ');
             if (words[1] == "end")
@@ -34,7 +33,7 @@ public static class Program
             {
                 EasyJoystick.Move(words[0], float.Parse(words[1]));
             }
-            Console.WriteLine("run=" + animator.GetBool("run") + " speed=" + animator.speed + " ruf=" + joystick.ruf + " tutorial=" + tutorials.progress);
+            System.Console.WriteLine($"run={animator.GetBool("run")} speed={animator.speed} ruf={joystick.ruf} tutorial={tutorials.progress}");
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for EasyTouch's joystick: raises its move events as the touch screen would.
+// Stand-in for EasyTouch's joystick.
 using System;
 using UnityEngine;
 
